@@ -5,15 +5,15 @@ public class MainMenuPanel : BasePanel {
 	public GameObject soundOn;
 	public GameObject soundOff;
 	/// <summary>
-	/// True means sound is on. Start resyncs it with AudioListener.volume, a global setting that
+	/// Start resyncs it with AudioListener.volume, a global setting that
 	/// outlives this panel.
 	/// </summary>
-	bool isPressed=true;
+	bool isSoundOn=true;
 	void Start () {
 		if(AudioListener.volume==0){
 			soundOff.SetActive(true);
 			soundOn.SetActive(false);
-			isPressed=false;
+			isSoundOn=false;
 		}else{
 			soundOff.SetActive(false);
 			soundOn.SetActive(true);
@@ -38,20 +38,20 @@ public class MainMenuPanel : BasePanel {
 	/// This changes the volume for all game audio, not just this menu.
 	/// </summary>
 	public void OnSoundButtonClickecd(){
-		if(isPressed){
+		if(isSoundOn){
 			// Volume is set before the click sound plays, so muting is silent and unmuting is
 			// audible.
 			AudioListener.volume=0;
 			Singleton<SoundManager>.Instance.PlayButtonClickSound();
 			soundOff.SetActive(true);
 			soundOn.SetActive(false);
-			isPressed=false;
+			isSoundOn=false;
 		}else{
 			AudioListener.volume=1;
 			Singleton<SoundManager>.Instance.PlayButtonClickSound();
 			soundOn.SetActive(true);
 			soundOff.SetActive(false);
-			isPressed=true;
+			isSoundOn=true;
 		}
 	}
 
